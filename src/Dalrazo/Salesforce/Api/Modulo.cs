@@ -31,6 +31,7 @@ public class Modulo : IModulo
 			// AddHostedService<ServicioDeAlertasBD>() directly would create a second, separate
 			// instance, and that one would be the one receiving alerts.
 			p_servicios.AddHostedService(p => p.GetRequiredService<ServicioDeAlertasBD>());
+			p_servicios.IncluyeCasosDeUso(p_configuracion);
 		});
 	}
 
