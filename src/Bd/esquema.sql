@@ -8,3 +8,22 @@ create table integraciones (
 	fecha timestamp,
 	observaciones text
 );
+
+-- Direcciones de las razones sociales; las de clientes y proveedores también.
+create table rsocdir (
+	rsocial_cod text not null,
+	rsocdir_cod text not null,
+	sf_rsocdir text,
+	rscodir_nom text,
+	dir text,
+	cod_postal text,
+	iso_cod text,
+	provi_cod text,
+	poblac_cod text,
+	poblac_nom text,
+	telefonos text,
+	telefax text,
+	e_mail text,
+	ggmenvio_cod text,
+	primary key (rsocial_cod, rsocdir_cod)
+);

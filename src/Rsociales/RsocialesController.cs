@@ -96,15 +96,13 @@ public class RsocialesController : ControllerBase
 			.Ejecuta(p_rsocial_cod, p_peticion)
 			.ModeloDeRespuesta();
 
-		// The Location header is built from the route named rsocialesCreaDireccion. Route values
-		// take their names from the members of the anonymous object: p_rsocial_cod and
-		// Rsocdir_cod.
+		// The Location header names the new address through the route rsocialesDameDireccion.
 		return CreatedAtRoute(
-			"rsocialesCreaDireccion",
+			"rsocialesDameDireccion",
 			new
 			{
-				p_rsocial_cod,
-				direccion.Rsocdir_cod
+				rsocial_cod = p_rsocial_cod,
+				rsocdir_cod = direccion.Rsocdir_cod
 			},
 			direccion);
 	}

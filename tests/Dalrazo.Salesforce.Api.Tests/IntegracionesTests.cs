@@ -72,6 +72,7 @@ public class IntegracionesTests(Entorno p_entorno)
 		var v_documento = JsonDocument.Parse(await p_entorno.Cliente.GetStringAsync("/swagger/v1/swagger.json")).RootElement;
 
 		Assert.True(v_documento.GetProperty("paths").TryGetProperty("/integraciones", out _));
+		Assert.Equal("Razones sociales", v_documento.GetProperty("paths").GetProperty("/rsociales/{rsocial_cod}/direcciones").GetProperty("get").GetProperty("x-apigen-titulo").GetString());
 		Assert.True(v_documento.GetProperty("components").GetProperty("schemas").TryGetProperty("IntegracionesCreaAceptadoIntegracion", out _));
 	}
 }

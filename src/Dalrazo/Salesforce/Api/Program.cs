@@ -1,5 +1,6 @@
 using System.Reflection;
 using System.Runtime.Serialization;
+using Dalrazo.Api.Atributos;
 using Dalrazo.CasosDeUso.Excepciones;
 using Dalrazo.Inyecciones.Configuraciones;
 using Dalrazo.Inyecciones.Modelos;
@@ -34,7 +35,11 @@ public class Program
 		v_constructor.Services.AddProblemDetails();
 		v_constructor.Services.AddSingleton(p => NpgsqlDataSource.Create(p.GetRequiredService<IConfiguration>().GetConnectionString("Bd")!));
 		v_constructor.Services.AddEndpointsApiExplorer();
-		v_constructor.Services.AddSwaggerGen(p => p.CustomSchemaIds(t => t.GetCustomAttribute<DataContractAttribute>()?.Name ?? t.Name));
+		v_constructor.Services.AddSwaggerGen(p =>
+		{
+			p.CustomSchemaIds(t => t.GetCustomAttribute<DataContractAttribute>()?.Name ?? t.Name);
+			p.OperationFilter<FiltroExtensionOpenApi>();
+		});
 		foreach (IModulo v_modulo in v_modulos)
 			v_modulo.ConfiguraServicios(new ProveedorDeOpcionesDeInyeccion(v_constructor.Services), v_constructor.Configuration, v_constructor.Environment.EnvironmentName);
 

@@ -1,0 +1,31 @@
+using System.Data;
+using Dalrazo.CasosDeUso.Excepciones;
+using Dalrazo.Jsons.Modelos;
+using Dapper;
+
+namespace Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
+
+/// <summary>
+/// Escrituras comunes en las tablas de la base de datos.
+/// </summary>
+public static class ExtensionesDeTablas
+{
+	/// <summary>
+	/// Aplica las operaciones JSON Patch a la fila de <paramref name="p_tabla"/> que cumple
+	/// <paramref name="p_donde"/> (con los valores de <paramref name="p_claves"/>). Las rutas nombran
+	/// columnas de <paramref name="p_campos"/>; las demás columnas guardan su valor.
+	/// </summary>
+	/// <exception cref="Dalrazo.CasosDeUso.Excepciones.ParametrosIncorrectosException">Una operación no es admitida.</exception>
+	/// <exception cref="NoExisteException">No hay fila que cumpla <paramref name="p_donde"/>.</exception>
+	public static void ActualizaConParche(this IDbConnection p_conexion, string p_tabla, IReadOnlyList<string> p_campos, string p_donde, object p_claves, IEnumerable<JsonPatchOperacion> p_operaciones, IDbTransaction? p_transaccion = null)
+	{
+		DynamicParameters v_parametros = new(p_claves);
+		v_parametros.Add("cambios", JsonPatchOperacion.Cambios(p_operaciones, p_campos).ToJsonString());
+		string v_campos = string.Join(", ", p_campos);
+		if (0 == p_conexion.Execute(
+			$"update {p_tabla} t set ({v_campos}) = (select {v_campos} from jsonb_populate_record(t, @cambios::jsonb)) where {p_donde}",
+			v_parametros,
+			p_transaccion))
+			throw new NoExisteException();
+	}
+}
