@@ -27,3 +27,72 @@ create table rsocdir (
 	ggmenvio_cod text,
 	primary key (rsocial_cod, rsocdir_cod)
 );
+
+-- Clientes: la ficha de cada uno, sus contactos y el enlace de cada tipo de dirección (SOC, ENV,
+-- FAC, PAG, COR) con una dirección de su razón social.
+create table clientes (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggclipr_cod integer not null,
+	sf_ggclipr text,
+	ggclipr_nom text,
+	rsocial_cod text,
+	web text,
+	riesgocon numeric,
+	portes_pd text,
+	albval_sn text,
+	detaliva_sn text,
+	tipfactalb integer not null default 0,
+	gvfacnivel_cod integer not null default 0,
+	n_copfactu integer,
+	n_copfaccli integer,
+	f_alta timestamp,
+	f_baja timestamp,
+	ncodprove text,
+	ggmenvio_cod text,
+	ggvehiculo_cod text,
+	monedas_cod text,
+	ggestado_cod text,
+	central_cod integer,
+	gatariftip_def text,
+	idiomas_cod text,
+	gvagente_cod integer,
+	ggclipr_fac integer not null default 0,
+	gaunitip_pr text,
+	factutipo_cod text,
+	ggalbtip_cod text,
+	ggfacagrup_cod text,
+	modo_firma_fact text,
+	rsocial_nom text,
+	rsoccondi jsonb,
+	ggcliclasi jsonb,
+	ggcliprobs jsonb,
+	primary key (empgrupo_cod, ggclipr_cod)
+);
+
+create table clientes_contactos (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggclipr_cod integer not null,
+	sf_cod text,
+	contactip_cod text not null,
+	nombre text not null,
+	telefonos text,
+	telefax text,
+	e_mail text,
+	comentario text,
+	telefmovil text,
+	rsocdir_cod text,
+	rsoccontacla jsonb,
+	primary key (empgrupo_cod, ggclipr_cod, contactip_cod, nombre)
+);
+
+create table clientes_direcciones (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggclipr_cod integer not null,
+	tipo text not null,
+	rsocial_cod text not null,
+	rsocdir_cod text not null,
+	primary key (empgrupo_cod, ggclipr_cod, tipo)
+);

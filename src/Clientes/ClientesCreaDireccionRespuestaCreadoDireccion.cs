@@ -1,16 +1,10 @@
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Authorization;
 using System.Runtime.Serialization;
-using Dalrazo.Core.Api;
-using Dalrazo.Core.Api.Abstracciones;
 using Dalrazo.Core.CasosDeUso.AccesoADatos;
 using Dalrazo.Core.CasosDeUso.AccesoADatos.EnIterables;
 using Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
-using Dalrazo.Core.Jsons;
-using Dalrazo.Core.Mvc;
 using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Clientes;
-using Dalrazo.Core.Filtros.EnParametros.PorValor;
-using Dalrazo.Core.Filtros.EnParametros;
 using System.ComponentModel.DataAnnotations;
 
 namespace Dalrazo.Salesforce.Api.Controladores.Clientes;

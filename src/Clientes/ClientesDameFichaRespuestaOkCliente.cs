@@ -4,13 +4,9 @@ using System.ComponentModel.DataAnnotations;
 using Microsoft.AspNetCore.Mvc;
 
 using System.Runtime.Serialization;
-using Dalrazo.Core.Api;
-using Dalrazo.Core.Api.Abstracciones;
 using Dalrazo.Core.CasosDeUso.AccesoADatos;
 using Dalrazo.Core.CasosDeUso.AccesoADatos.EnIterables;
 using Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
-using Dalrazo.Core.Jsons;
-using Dalrazo.Core.Mvc;
 using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Clientes;
 
 namespace Dalrazo.Salesforce.Api.Controladores.Clientes;

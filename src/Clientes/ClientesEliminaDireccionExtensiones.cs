@@ -1,7 +1,6 @@
 namespace Dalrazo.Salesforce.Api.Controladores.Clientes
 {
     using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Clientes;
-    using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Clientes.Modelos;
 
     /// <summary>
     /// Extensiones para el caso de uso <see cref="IClientesEliminaDireccion"/>.

@@ -1,5 +1,6 @@
 using System.Data;
 using Dalrazo.CasosDeUso.Excepciones;
+using Dalrazo.Jsons.Materializadores;
 using Dalrazo.Jsons.Modelos;
 using Dapper;
 
@@ -10,6 +11,23 @@ namespace Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
 /// </summary>
 public static class ExtensionesDeTablas
 {
+	/// <summary>
+	/// Las filas de <paramref name="p_sql"/>, que da una columna con cada fila en JSON, como modelos
+	/// <typeparamref name="T"/>.
+	/// </summary>
+	public static IEnumerable<T> ConsultaJson<T>(this IDbConnection p_conexion, string p_sql, object? p_parametros = null, IDbTransaction? p_transaccion = null)
+		=> p_conexion.Query<string>(p_sql, p_parametros, p_transaccion).Select(MaterializadorJson.Materializa<T>).ToArray();
+
+	/// <summary>
+	/// Inserta en <paramref name="p_tabla"/> la fila de los miembros de <paramref name="p_fila"/>;
+	/// las columnas que no nombra quedan nulas.
+	/// </summary>
+	public static void InsertaJson(this IDbConnection p_conexion, string p_tabla, object p_fila, IDbTransaction? p_transaccion = null)
+		=> p_conexion.Execute(
+			$"insert into {p_tabla} select * from jsonb_populate_record(null::{p_tabla}, @fila::jsonb)",
+			new { fila = MaterializadorJson.Serializa(p_fila) },
+			p_transaccion);
+
 	/// <summary>
 	/// Aplica las operaciones JSON Patch a la fila de <paramref name="p_tabla"/> que cumple
 	/// <paramref name="p_donde"/> (con los valores de <paramref name="p_claves"/>). Las rutas nombran

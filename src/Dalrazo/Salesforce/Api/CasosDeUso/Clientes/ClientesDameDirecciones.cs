@@ -1,0 +1,15 @@
+using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Clientes;
+using Dalrazo.Filtros;
+using Npgsql;
+
+namespace Dalrazo.Salesforce.Api.CasosDeUso.Clientes;
+
+/// <summary>
+/// Devuelve las direcciones de un cliente.
+/// </summary>
+public class ClientesDameDirecciones(NpgsqlDataSource p_bd) : IClientesDameDirecciones
+{
+	/// <inheritdoc/>
+	public IEnumerable<IClientesDameDirecciones.ClientesDameDireccionesRespuestaOkDireccion> Ejecuta(string p_empgrupo_cod, int p_ggclipr_cod, Condicion p_filtros, Ordenacion p_orden, int? p_pagina, int? p_elementos)
+		=> new TablasDeTerceros(p_bd, "clientes", TablaClientes.CAMPOS).Direcciones<IClientesDameDirecciones.ClientesDameDireccionesRespuestaOkDireccion>(p_empgrupo_cod, p_ggclipr_cod, p_filtros, p_orden, p_pagina, p_elementos);
+}
