@@ -96,3 +96,54 @@ create table clientes_direcciones (
 	rsocdir_cod text not null,
 	primary key (empgrupo_cod, ggclipr_cod, tipo)
 );
+
+-- Proveedores: como los clientes.
+create table proveedores (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggclipr_cod integer not null,
+	sf_ggclipr text,
+	ggclipr_nom text,
+	rsocial_cod text,
+	web text,
+	portes_pd text,
+	albval_sn text,
+	detaliva_sn text,
+	tipfactalb integer not null default 0,
+	gvfacnivel_cod integer not null default 0,
+	ggcomfactu integer not null default 0,
+	n_copfactu integer,
+	n_copfaccli integer,
+	f_alta timestamp,
+	f_baja timestamp,
+	ncodprove text,
+	rsaarcon_cod text,
+	log_n text,
+	ggmenvio_cod text,
+	ggvehiculo_cod text,
+	monedas_cod text,
+	ggestado_cod text,
+	central_cod integer,
+	ggmceco_cod text,
+	ggdeptartip_cod text,
+	gatariftip_def text,
+	idiomas_cod text,
+	gvagente_cod integer,
+	ggclipr_fac integer not null default 0,
+	gaunitip_pr text,
+	gaccurec_cod text,
+	factutipo_cod text,
+	cliprefactu_cod text,
+	propietario_cod text,
+	ggalbtip_cod text,
+	ggfacagrup_cod text,
+	modo_firma_fact text,
+	rsocial_nom text,
+	ggcliclasi jsonb,
+	ggcliprobs jsonb,
+	primary key (empgrupo_cod, ggclipr_cod)
+);
+
+create table proveedores_contactos (like clientes_contactos including all);
+
+create table proveedores_direcciones (like clientes_direcciones including all);

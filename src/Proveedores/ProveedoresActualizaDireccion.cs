@@ -1,4 +1,3 @@
-using Dalrazo.Core.CasosDeUso;
 using Dalrazo.Jsons.Materializadores;
 using Dalrazo.Jsons.Modelos;
 using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Proveedores;

@@ -160,12 +160,10 @@ public class ProveedoresController : ControllerBase
             p_peticion)
             .ModeloDeRespuesta();
 
-        // The route values name "proveedoresCrea", which is this POST route. Its template has only
-        // {empgrupo_cod}, so ggclipr_cod and emp_cod are not route parameters and end up as query
-        // string values in the Location header. The header therefore points at the list/create
-        // URL, not at the new supplier's record.
+        // The route values fill the "proveedoresDameFicha" template, so the Location header names
+        // the new supplier's record; emp_cod, which that action requires, goes in the query string.
         return CreatedAtRoute(
-            "proveedoresCrea",
+            "proveedoresDameFicha",
             new
             {
                 empgrupo_cod = p_empgrupo_cod,
@@ -724,11 +722,10 @@ public class ProveedoresController : ControllerBase
             p_peticion)
             .ModeloDeRespuesta();
 
-        // The location names "proveedoresCreaDireccion", whose template has {empgrupo_cod} and
-        // {ggclipr_cod} but no {tipo}. So tipo becomes a query value, and unlike the supplier
-        // creation, emp_cod is not passed at all.
+        // The location names "proveedoresDameDireccion", which reads the address by its tipo and,
+        // unlike the supplier record, takes no emp_cod.
         return CreatedAtRoute(
-            "proveedoresCreaDireccion",
+            "proveedoresDameDireccion",
             new
             {
                 empgrupo_cod = p_empgrupo_cod,

@@ -1,6 +1,5 @@
 using Macross.Json.Extensions;
 using Microsoft.AspNetCore.Mvc;
-using Dalrazo.Core.CasosDeUso;
 using Dalrazo.Jsons.Materializadores;
 using Dalrazo.Jsons.Modelos;
 using Dalrazo.Mvc.Binders;

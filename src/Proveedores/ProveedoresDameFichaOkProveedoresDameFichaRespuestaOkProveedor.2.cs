@@ -8,53 +8,9 @@ using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Proveedores;
 /// API response model for a full supplier record. Every field is copied unchanged from the use-case
 /// result.
 /// </summary>
-[DataContract(Name = "ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor")]
-public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
+public partial class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
 {
-    public string Sf_ggclipr { get; init; }
     public int Ggclipr_cod { get; init; }
-    public string Ggclipr_nom { get; init; }
-    public string Rsocial_cod { get; init; }
-    public string Web { get; init; }
-    public string Portes_pd { get; init; }
-    public string Albval_sn { get; init; }
-    public string Detaliva_sn { get; init; }
-    public int Tipfactalb { get; init; }
-    public int Gvfacnivel_cod { get; init; }
-    /// <summary>
-    /// Nullable, unlike Tipfactalb and Gvfacnivel_cod, so the use-case value may be absent and is
-    /// passed on as null rather than zero.
-    /// </summary>
-    public int? N_copfactu { get; init; }
-    public int? N_copfaccli { get; init; }
-    /// <summary>
-    /// Both dates are nullable and copied as they are, with no conversion between time zones or
-    /// DateTime kinds.
-    /// </summary>
-    public DateTime? F_alta { get; init; }
-    public DateTime? F_baja { get; init; }
-    public string Ncodprove { get; init; }
-    public string Ggmenvio_cod { get; init; }
-    public string Ggvehiculo_cod { get; init; }
-    public string Monedas_cod { get; init; }
-    public string Ggestado_cod { get; init; }
-    public int? Central_cod { get; init; }
-    public string Gatariftip_def { get; init; }
-    public string Idiomas_cod { get; init; }
-    public int? Gvagente_cod { get; init; }
-    public int Ggclipr_fac { get; init; }
-    public string Gaunitip_pr { get; init; }
-    public string Factutipo_cod { get; init; }
-    public string Ggalbtip_cod { get; init; }
-    public string Ggfacagrup_cod { get; init; }
-    public string Modo_firma_fact { get; init; }
-    public string Rsocial_nom { get; init; }
-    /// <summary>
-    /// The dictionary references are assigned directly, so the response and the use-case model
-    /// share the same instances. Null is passed through unchanged.
-    /// </summary>
-    public IDictionary<string, string> Ggcliclasi { get; init; }
-    public IDictionary<string, string> Ggcliprobs { get; init; }
     public ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor(
         string p_sf_ggclipr
         , int p_ggclipr_cod
@@ -122,55 +78,5 @@ public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
         Rsocial_nom = p_rsocial_nom;
         Ggcliclasi = p_ggcliclasi;
         Ggcliprobs = p_ggcliprobs;
-    }
-    /// <summary>
-    /// A null supplier gives a null response rather than an exception, so the caller chooses
-    /// between not-found and error.
-    /// </summary>
-    public static ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor? DeModeloDeCasoDeUso(
-        IProveedoresDameFicha.ProveedoresDameFichaRespuestaOkProveedor p_valor
-        )
-    {
-        if (p_valor is not null)
-        {
-            // There are 32 positional arguments with many adjacent strings and ints. Keep this
-            // order in step with the constructor, because a swap between fields of the same type
-            // still compiles.
-            return new ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor(
-                p_valor.Sf_ggclipr
-                , p_valor.Ggclipr_cod
-                , p_valor.Ggclipr_nom
-                , p_valor.Rsocial_cod
-                , p_valor.Web
-                , p_valor.Portes_pd
-                , p_valor.Albval_sn
-                , p_valor.Detaliva_sn
-                , p_valor.Tipfactalb
-                , p_valor.Gvfacnivel_cod
-                , p_valor.N_copfactu
-                , p_valor.N_copfaccli
-                , p_valor.F_alta
-                , p_valor.F_baja
-                , p_valor.Ncodprove
-                , p_valor.Ggmenvio_cod
-                , p_valor.Ggvehiculo_cod
-                , p_valor.Monedas_cod
-                , p_valor.Ggestado_cod
-                , p_valor.Central_cod
-                , p_valor.Gatariftip_def
-                , p_valor.Idiomas_cod
-                , p_valor.Gvagente_cod
-                , p_valor.Ggclipr_fac
-                , p_valor.Gaunitip_pr
-                , p_valor.Factutipo_cod
-                , p_valor.Ggalbtip_cod
-                , p_valor.Ggfacagrup_cod
-                , p_valor.Modo_firma_fact
-                , p_valor.Rsocial_nom
-                , p_valor.Ggcliclasi
-                , p_valor.Ggcliprobs
-                );
-        }
-        return null;
     }
 }

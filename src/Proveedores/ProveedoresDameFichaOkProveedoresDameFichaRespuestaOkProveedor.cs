@@ -1,6 +1,5 @@
 using Macross.Json.Extensions;
 using Microsoft.AspNetCore.Mvc;
-using Dalrazo.Core.CasosDeUso;
 using Dalrazo.Jsons.Materializadores;
 using Dalrazo.Jsons.Modelos;
 using Dalrazo.Mvc.Binders;
@@ -18,7 +17,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.Proveedores;
 /// Respuesta a la obtención de una ficha de un proveedor.
 /// </summary>
 [DataContract(Name = "ProveedoresDameFichaRespuestaOkProveedor")]
-public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
+public partial class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
 {
     /// <summary>
     /// Every field is nullable except Rsocial_cod.
@@ -38,10 +37,7 @@ public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
     public DateTime? F_alta { get; init; }
     public DateTime? F_baja { get; init; }
     public string? Ncodprove { get; init; }
-    /// <summary>
-    /// This property gets the value that the use case exposes as Rsaarcon_cod.
-    /// </summary>
-    public string? mcr_cod { get; init; }
+    public string? Rsaarcon_cod { get; init; }
     public string? Log_n { get; init; }
     public string? Ggmenvio_cod { get; init; }
     public string? Ggvehiculo_cod { get; init; }
@@ -125,7 +121,7 @@ public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
         F_baja = p_f_baja;
         Ncodprove = p_ncodprove;
         // Stores the value of p_rsaarcon_cod.
-        mcr_cod = p_rsaarcon_cod;
+        Rsaarcon_cod = p_rsaarcon_cod;
         Log_n = p_log_n;
         Ggmenvio_cod = p_ggmenvio_cod;
         Ggvehiculo_cod = p_ggvehiculo_cod;
@@ -161,7 +157,7 @@ public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
         if (p_valor != null)
         {
             // Rsaarcon_cod from the use case goes into the sixteenth position, which fills
-            // mcr_cod.
+            // Rsaarcon_cod. Ggclipr_cod, which the constructor does not take, is set after it.
             return new ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor(
                 p_valor.Sf_ggclipr,
                 p_valor.Ggclipr_nom,
@@ -200,7 +196,8 @@ public class ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor
                 p_valor.Rsocial_nom,
                 p_valor.Ggcliclasi,
                 p_valor.Ggcliprobs
-            );
+            )
+            { Ggclipr_cod = p_valor.Ggclipr_cod };
         }
         else
         {

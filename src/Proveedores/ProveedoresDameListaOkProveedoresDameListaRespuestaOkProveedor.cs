@@ -1,6 +1,5 @@
 using Macross.Json.Extensions;
 using Microsoft.AspNetCore.Mvc;
-using Dalrazo.Core.CasosDeUso;
 using Dalrazo.Jsons.Materializadores;
 using Dalrazo.Jsons.Modelos;
 using Dalrazo.Mvc.Binders;
@@ -17,7 +16,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.Proveedores;
 /// Respuesta a la obtención de una lista de proveedores que cumplen con los filtros o todos los proveedores.
 /// </summary>
 [DataContract(Name = "ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor")]
-public class ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor
+public partial class ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor
 {
     /// <summary>
     /// Unlike the supplier record, each row includes Ggclipr_cod, which identifies the supplier.
@@ -152,7 +151,8 @@ public class ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor
         if (p_valor != null)
         {
             // The fields are passed in the constructor order, with Cliprefactu_cod and
-            // Propietario_cod after Factutipo_cod.
+            // Propietario_cod after Factutipo_cod; the members that the constructor does not take
+            // are set after it.
             return new ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor(
             p_valor.Ggclipr_cod,
             p_valor.Ggclipr_nom,
@@ -188,7 +188,8 @@ public class ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor
             p_valor.Ggalbtip_cod,
             p_valor.Ggfacagrup_cod,
             p_valor.Modo_firma_fact,
-            p_valor.Rsocial_nom);
+            p_valor.Rsocial_nom)
+            { Sf_ggclipr = p_valor.Sf_ggclipr, Ggcliclasi = p_valor.Ggcliclasi, Ggcliprobs = p_valor.Ggcliprobs };
         }
         else
         {

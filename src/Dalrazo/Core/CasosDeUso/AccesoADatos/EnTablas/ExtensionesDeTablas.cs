@@ -1,4 +1,5 @@
 using System.Data;
+using System.Text.Json.Nodes;
 using Dalrazo.CasosDeUso.Excepciones;
 using Dalrazo.Jsons.Materializadores;
 using Dalrazo.Jsons.Modelos;
@@ -20,13 +21,17 @@ public static class ExtensionesDeTablas
 
 	/// <summary>
 	/// Inserta en <paramref name="p_tabla"/> la fila de los miembros de <paramref name="p_fila"/>;
-	/// las columnas que no nombra quedan nulas.
+	/// las columnas que no nombra toman su valor por defecto.
 	/// </summary>
 	public static void InsertaJson(this IDbConnection p_conexion, string p_tabla, object p_fila, IDbTransaction? p_transaccion = null)
-		=> p_conexion.Execute(
-			$"insert into {p_tabla} select * from jsonb_populate_record(null::{p_tabla}, @fila::jsonb)",
-			new { fila = MaterializadorJson.Serializa(p_fila) },
+	{
+		string v_fila = MaterializadorJson.Serializa(p_fila);
+		string v_columnas = string.Join(", ", JsonNode.Parse(v_fila)!.AsObject().Select(p => p.Key));
+		p_conexion.Execute(
+			$"insert into {p_tabla} ({v_columnas}) select {v_columnas} from jsonb_populate_record(null::{p_tabla}, @v_fila::jsonb)",
+			new { v_fila },
 			p_transaccion);
+	}
 
 	/// <summary>
 	/// Aplica las operaciones JSON Patch a la fila de <paramref name="p_tabla"/> que cumple

@@ -1,0 +1,15 @@
+using Dalrazo.Jsons.Modelos;
+
+namespace Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.Proveedores;
+
+/// <summary>
+/// Actualiza un contacto de un proveedor.
+/// </summary>
+public interface IProveedoresActualizaContacto
+{
+	/// <summary>
+	/// Aplica las operaciones JSON Patch al contacto.
+	/// </summary>
+	/// <exception cref="Dalrazo.CasosDeUso.Excepciones.NoExisteException">El contacto no existe.</exception>
+	void Ejecuta(string p_empgrupo_cod, int p_ggclipr_cod, string p_contactip_cod, string p_nombre, string p_emp_cod, JsonPatchOperacion[] p_operaciones);
+}
