@@ -147,3 +147,64 @@ create table proveedores (
 create table proveedores_contactos (like clientes_contactos including all);
 
 create table proveedores_direcciones (like clientes_direcciones including all);
+
+-- Ofertas de venta: cada revisión de una oferta con sus datos, sus capítulos y las líneas de cada
+-- capítulo. La oferta es su última revisión; los importes salen de las líneas.
+create table ofertas (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggofetip_cod text not null,
+	n_ofe integer not null,
+	n_revision integer not null,
+	sf_quote text,
+	sf_oportunidad text,
+	ggclipr_cod integer,
+	rscodir_env text,
+	rsocdir_fac text,
+	f_ofe date,
+	atte text,
+	ggestado_cod text,
+	su_ref_ofe text,
+	ggestcampa_cod text,
+	monedas_cod text,
+	f_caducidad date,
+	ggofeclasi jsonb,
+	ggofeobs jsonb,
+	ggofedtoc jsonb,
+	primary key (empgrupo_cod, emp_cod, ggofetip_cod, n_ofe, n_revision)
+);
+
+create table ofertas_capitulos (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggofetip_cod text not null,
+	n_ofe integer not null,
+	n_revision integer not null,
+	capitulo integer not null,
+	descrip text,
+	primary key (empgrupo_cod, emp_cod, ggofetip_cod, n_ofe, n_revision, capitulo)
+);
+
+create table ofertas_lineas (
+	empgrupo_cod text not null,
+	emp_cod text not null,
+	ggofetip_cod text not null,
+	n_ofe integer not null,
+	n_revision integer not null,
+	capitulo integer not null,
+	n_lin integer not null,
+	sf_ggofelin text,
+	gaart_cod text,
+	descrip text,
+	gaalmnom_cod text,
+	c_uni1 numeric not null default 0,
+	pr_precio numeric,
+	pj_dtomed numeric,
+	i_brutoemp numeric not null default 0,
+	i_netoext numeric not null default 0,
+	obser text,
+	f_entrprev date,
+	ggofelcla jsonb,
+	ggofelobs jsonb,
+	primary key (empgrupo_cod, emp_cod, ggofetip_cod, n_ofe, n_revision, capitulo, n_lin)
+);

@@ -2,8 +2,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
 using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta;
-using Dalrazo.Salesforce.Api.Modelos.Peticiones;
-using Dalrazo.Salesforce.Api.Modelos.Respuestas;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Dalrazo.Api.Atributos;

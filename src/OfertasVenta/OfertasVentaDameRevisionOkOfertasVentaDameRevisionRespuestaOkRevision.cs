@@ -1,4 +1,4 @@
-using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta.IOfertasVentaDameRevision;
+using static Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta.IOfertasVentaDameRevision;
 
 namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta;
 

@@ -1,4 +1,4 @@
-using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta.IOfertasVentaDameRevisiones;
+using static Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta.IOfertasVentaDameRevisiones;
 
 namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta;
 

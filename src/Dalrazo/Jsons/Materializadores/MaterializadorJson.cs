@@ -5,7 +5,7 @@ namespace Dalrazo.Jsons.Materializadores;
 
 /// <summary>
 /// Pasa filas de la base de datos en JSON a modelos, y modelos a filas en JSON: las columnas se
-/// llaman como los miembros en minúsculas, sin el prefijo p_ de los parámetros.
+/// llaman como los miembros en minúsculas, sin el prefijo p_ de los parámetros ni el v_ de las variables.
 /// </summary>
 public static class MaterializadorJson
 {
@@ -29,6 +29,6 @@ public static class MaterializadorJson
 	private class NombresDeColumna : JsonNamingPolicy
 	{
 		public override string ConvertName(string p_nombre)
-			=> (p_nombre.StartsWith("p_") ? p_nombre[2..] : p_nombre).ToLowerInvariant();
+			=> (p_nombre.StartsWith("p_") || p_nombre.StartsWith("v_") ? p_nombre[2..] : p_nombre).ToLowerInvariant();
 	}
 }

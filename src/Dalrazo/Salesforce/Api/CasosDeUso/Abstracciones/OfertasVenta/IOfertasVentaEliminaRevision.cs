@@ -1,0 +1,13 @@
+namespace Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta;
+
+/// <summary>
+/// Elimina una revisión de una oferta de venta.
+/// </summary>
+public interface IOfertasVentaEliminaRevision
+{
+	/// <summary>
+	/// Elimina la revisión con sus capítulos y líneas.
+	/// </summary>
+	/// <exception cref="Dalrazo.CasosDeUso.Excepciones.NoExisteException">La revisión no existe.</exception>
+	void Ejecuta(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision);
+}
