@@ -79,7 +79,8 @@ public class TablasDeTerceros(NpgsqlDataSource p_bd, string p_tabla, string[] p_
 			?? throw new NoExisteException();
 
 	/// <summary>
-	/// Inserta el contacto <paramref name="p_contacto"/> (columnas de <see cref="CAMPOS_CONTACTO"/>) en la ficha.
+	/// Inserta el contacto <paramref name="p_contacto"/> (sus claves y las columnas de
+	/// <see cref="CAMPOS_CONTACTO"/>) en la ficha.
 	/// </summary>
 	/// <exception cref="NoExisteException">La ficha no existe.</exception>
 	public void CreaContacto(string p_empgrupo_cod, int p_ggclipr_cod, string p_emp_cod, object p_contacto)
@@ -87,10 +88,7 @@ public class TablasDeTerceros(NpgsqlDataSource p_bd, string p_tabla, string[] p_
 		using NpgsqlConnection v_conexion = p_bd.OpenConnection();
 		using NpgsqlTransaction v_transaccion = v_conexion.BeginTransaction();
 		Existe(v_conexion, v_transaccion, p_empgrupo_cod, p_emp_cod, p_ggclipr_cod);
-		v_conexion.Execute(
-			$"insert into {p_tabla}_contactos select * from jsonb_populate_record(null::{p_tabla}_contactos, @p_contacto::jsonb || jsonb_build_object('empgrupo_cod', @p_empgrupo_cod, 'emp_cod', @p_emp_cod, 'ggclipr_cod', @p_ggclipr_cod))",
-			new { p_contacto = Jsons.Materializadores.MaterializadorJson.Serializa(p_contacto), p_empgrupo_cod, p_emp_cod, p_ggclipr_cod },
-			v_transaccion);
+		v_conexion.InsertaJson($"{p_tabla}_contactos", p_contacto, v_transaccion);
 		v_transaccion.Commit();
 	}
 
