@@ -8,7 +8,7 @@ using Dapper;
 namespace Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
 
 /// <summary>
-/// Escrituras comunes en las tablas de la base de datos.
+/// Lecturas y escrituras comunes en las tablas de la base de datos.
 /// </summary>
 public static class ExtensionesDeTablas
 {

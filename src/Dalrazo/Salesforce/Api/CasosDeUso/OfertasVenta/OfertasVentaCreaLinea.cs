@@ -23,8 +23,7 @@ public class OfertasVentaCreaLinea(NpgsqlDataSource p_bd) : IOfertasVentaCreaLin
 		int v_n_lin = v_conexion.ExecuteScalar<int>($"select coalesce(max(n_lin), 0) + 1 from ofertas_lineas where {CAPITULO}", v_capitulo, v_transaccion);
 		v_conexion.InsertaJson("ofertas_lineas", new { p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, v_n_lin, p_sf_ggofelin, p_gaart_cod, p_descrip, p_gaalmnom_cod, p_c_uni1, p_pr_precio, p_pj_dtomed, p_obser, p_f_entrprev, p_ggofelcla, p_ggofelobs }, v_transaccion);
 		var v_linea = new { p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_n_lin = v_n_lin };
-		v_conexion.Execute(IMPORTES, v_linea, v_transaccion);
-		decimal v_i_netoext = v_conexion.ExecuteScalar<decimal>($"select i_netoext from ofertas_lineas where {LINEA}", v_linea, v_transaccion);
+		decimal v_i_netoext = v_conexion.ExecuteScalar<decimal>(IMPORTES, v_linea, v_transaccion);
 		v_transaccion.Commit();
 		return new(v_n_lin, p_gaart_cod, p_c_uni1, p_pr_precio, p_pj_dtomed, v_i_netoext);
 	}

@@ -46,9 +46,9 @@ public static class TablasDeOfertas
 
 	/// <summary>
 	/// Calcula los importes de una línea: el bruto es cantidad por precio y el neto, el bruto menos
-	/// el descuento en porcentaje.
+	/// el descuento en porcentaje. Devuelve el neto.
 	/// </summary>
-	public const string IMPORTES = "update ofertas_lineas set i_brutoemp = c_uni1 * coalesce(pr_precio, 0), i_netoext = c_uni1 * coalesce(pr_precio, 0) * (1 - coalesce(pj_dtomed, 0) / 100) where " + LINEA;
+	public const string IMPORTES = "update ofertas_lineas set i_brutoemp = c_uni1 * coalesce(pr_precio, 0), i_netoext = c_uni1 * coalesce(pr_precio, 0) * (1 - coalesce(pj_dtomed, 0) / 100) where " + LINEA + " returning i_netoext";
 
 	/// <summary>
 	/// Las revisiones que cumplen <paramref name="p_donde"/>, con la suma de los netos de sus
