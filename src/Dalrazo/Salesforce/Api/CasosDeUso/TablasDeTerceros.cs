@@ -180,7 +180,6 @@ public class TablasDeTerceros(NpgsqlDataSource p_bd, string p_tabla, string[] p_
 	private void Elimina(string p_tablaDeFilas, string p_donde, object p_claves)
 	{
 		using NpgsqlConnection v_conexion = p_bd.OpenConnection();
-		if (0 == v_conexion.Execute($"delete from {p_tablaDeFilas} where {p_donde}", p_claves))
-			throw new NoExisteException();
+		v_conexion.Elimina(p_tablaDeFilas, p_donde, p_claves);
 	}
 }

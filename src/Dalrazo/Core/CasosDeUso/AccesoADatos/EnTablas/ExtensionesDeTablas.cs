@@ -51,4 +51,15 @@ public static class ExtensionesDeTablas
 			p_transaccion))
 			throw new NoExisteException();
 	}
+
+	/// <summary>
+	/// Elimina las filas de <paramref name="p_tabla"/> que cumplen <paramref name="p_donde"/> (con los
+	/// valores de <paramref name="p_claves"/>).
+	/// </summary>
+	/// <exception cref="NoExisteException">No hay fila que cumpla <paramref name="p_donde"/>.</exception>
+	public static void Elimina(this IDbConnection p_conexion, string p_tabla, string p_donde, object p_claves, IDbTransaction? p_transaccion = null)
+	{
+		if (0 == p_conexion.Execute($"delete from {p_tabla} where {p_donde}", p_claves, p_transaccion))
+			throw new NoExisteException();
+	}
 }

@@ -1,6 +1,5 @@
-using Dalrazo.CasosDeUso.Excepciones;
+using Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
 using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta;
-using Dapper;
 using Npgsql;
 using static Dalrazo.Salesforce.Api.CasosDeUso.OfertasVenta.TablasDeOfertas;
 
@@ -15,7 +14,6 @@ public class OfertasVentaEliminaLinea(NpgsqlDataSource p_bd) : IOfertasVentaElim
 	public void Ejecuta(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision, int p_capitulo, int p_n_lin)
 	{
 		using NpgsqlConnection v_conexion = p_bd.OpenConnection();
-		if (0 == v_conexion.Execute($"delete from ofertas_lineas where {LINEA}", new { p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_n_lin }))
-			throw new NoExisteException();
+		v_conexion.Elimina("ofertas_lineas", LINEA, new { p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_n_lin });
 	}
 }

@@ -1,4 +1,4 @@
-using Dalrazo.CasosDeUso.Excepciones;
+using Dalrazo.Core.CasosDeUso.AccesoADatos.EnTablas;
 using Dalrazo.Salesforce.Api.CasosDeUso.Abstracciones.OfertasVenta;
 using Dapper;
 using Npgsql;
@@ -19,8 +19,7 @@ public class OfertasVentaEliminaRevision(NpgsqlDataSource p_bd) : IOfertasVentaE
 		var v_claves = new { p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision };
 		v_conexion.Execute($"delete from ofertas_lineas where {REVISION}", v_claves, v_transaccion);
 		v_conexion.Execute($"delete from ofertas_capitulos where {REVISION}", v_claves, v_transaccion);
-		if (0 == v_conexion.Execute($"delete from ofertas where {REVISION}", v_claves, v_transaccion))
-			throw new NoExisteException();
+		v_conexion.Elimina("ofertas", REVISION, v_claves, v_transaccion);
 		v_transaccion.Commit();
 	}
 }
