@@ -242,7 +242,13 @@ namespace Dalrazo.Salesforce.Api.Controladores.Clientes
         {
             p_casoDeUso.Ejecuta(p_empgrupo_cod, p_ggclipr_cod, p_emp_cod, p_peticion);
 
-            return NoContent();
+            return CreatedAtRoute("clientesDameContacto", new
+            {
+                empgrupo_cod = p_empgrupo_cod,
+                ggclipr_cod = p_ggclipr_cod,
+                contactip_cod = p_peticion.Contactip_cod,
+                nombre = p_peticion.Nombre
+            }, null);
         }
 
         /// <summary>

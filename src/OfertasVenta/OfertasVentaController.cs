@@ -69,9 +69,8 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
       // the interface. It takes the request body model as is, and the created offer is mapped to
       // its response model before it is returned.
       OfertasVentaCreaCreadoOferta p_resultado = OfertasVentaCreaExtensiones.Ejecuta(p_casoDeUso, p_empgrupo_cod, p_emp_cod, p_peticion).ModeloDeRespuesta();
-      // The result is sent with Ok, so the status code is whatever Ok produces, whatever
-      // ProducesResponseType declares. Change both together if the status must change.
-      return Ok(p_resultado);
+      // The Location header names the new offer, whose number is known only from the result.
+      return CreatedAtRoute("ofertasVentaDameFicha", new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_resultado.Ggofetip_cod, n_ofe = p_resultado.N_ofe }, p_resultado);
     }
 
     [Authorize]
@@ -218,7 +217,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
       // Like offer creation, line creation goes through an extension helper, with the full line
       // key minus n_lin. The new line's number is known only from the response model.
       OfertasVentaCreaLineaCreadoLinea p_resultado = OfertasVentaCreaLineaExtensiones.Ejecuta(p_casoDeUso, p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_peticion).ModeloDeRespuesta();
-      return Ok(p_resultado);
+      return CreatedAtRoute("ofertasVentaDameLinea", new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision, capitulo = p_capitulo, n_lin = p_resultado.N_lin }, p_resultado);
     }
 
     [Authorize]

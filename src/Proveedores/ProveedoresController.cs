@@ -404,9 +404,17 @@ public class ProveedoresController : ControllerBase
             p_emp_cod,
             p_peticion);
 
-        // The action advertises 201 but returns 204 with no body. The use case's return value, if
-        // it has one, is discarded, so callers get no identifier for the new contact.
-        return NoContent();
+        // The Location header names the new contact by its type code and name.
+        return CreatedAtRoute(
+            "proveedoresDameContacto",
+            new
+            {
+                empgrupo_cod = p_empgrupo_cod,
+                ggclipr_cod = p_ggclipr_cod,
+                contactip_cod = p_peticion.Contactip_cod,
+                nombre = p_peticion.Nombre,
+            },
+            null);
     }
 
     /// <summary>

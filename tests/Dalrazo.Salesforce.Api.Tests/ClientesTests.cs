@@ -96,9 +96,10 @@ public class ClientesTests(Entorno p_entorno)
 	{
 		var (v_grupo, _) = await Crea();
 		string v_contactos = $"/clientes/{v_grupo}/1/contactos";
-		await Cliente.Json(HttpMethod.Post, $"{v_contactos}?emp_cod=E1",
-			new { sf_cod = "003A", contactip_cod = "COM", nombre = "Ana", telefonos = "944", rsoccontacla = new Dictionary<string, string> { ["ROL"] = "JEFE" } }, HttpStatusCode.NoContent);
-		await Cliente.Json(HttpMethod.Post, $"{v_contactos}?emp_cod=E1", new { sf_cod = "003B", contactip_cod = "ADM", nombre = "Luis" }, HttpStatusCode.NoContent);
+		string v_ubicacion = await Cliente.Crea($"{v_contactos}?emp_cod=E1",
+			new { sf_cod = "003A", contactip_cod = "COM", nombre = "Ana", telefonos = "944", rsoccontacla = new Dictionary<string, string> { ["ROL"] = "JEFE" } });
+		Assert.Equal($"{v_contactos}/COM/Ana", new Uri(v_ubicacion).AbsolutePath);
+		await Cliente.Crea($"{v_contactos}?emp_cod=E1", new { sf_cod = "003B", contactip_cod = "ADM", nombre = "Luis" });
 
 		JsonElement v_lista = await Cliente.Json(HttpMethod.Get, $"{v_contactos}?filtros=contactip_cod:com");
 		Assert.Equal(["Ana"], v_lista.EnumerateArray().Select(p => p.GetProperty("nombre").GetString()));

@@ -21,11 +21,17 @@ public static class Http
 	/// <summary>
 	/// POSTs and returns the Location that the 201 names.
 	/// </summary>
-	public static async Task<string> Crea(this HttpClient p_cliente, string p_ruta, object p_cuerpo)
+	public static async Task<string> Crea(this HttpClient p_cliente, string p_ruta, object p_cuerpo) => (await p_cliente.Creado(p_ruta, p_cuerpo)).ubicacion;
+
+	/// <summary>
+	/// POSTs and returns the Location that the 201 names, with the body that it answers.
+	/// </summary>
+	public static async Task<(string ubicacion, JsonElement cuerpo)> Creado(this HttpClient p_cliente, string p_ruta, object p_cuerpo)
 	{
 		using HttpResponseMessage v_respuesta = await p_cliente.PostAsJsonAsync(p_ruta, p_cuerpo);
-		Assert.True(HttpStatusCode.Created == v_respuesta.StatusCode, $"POST {p_ruta}: {(int)v_respuesta.StatusCode} {await v_respuesta.Content.ReadAsStringAsync()}");
-		return v_respuesta.Headers.Location!.ToString();
+		string v_texto = await v_respuesta.Content.ReadAsStringAsync();
+		Assert.True(HttpStatusCode.Created == v_respuesta.StatusCode, $"POST {p_ruta}: {(int)v_respuesta.StatusCode} {v_texto}");
+		return (v_respuesta.Headers.Location!.ToString(), v_texto == "" ? default : JsonDocument.Parse(v_texto).RootElement.Clone());
 	}
 
 	public static object[] Parche(string p_campo, object? p_valor) => [new { op = "replace", path = "/" + p_campo, value = p_valor }];

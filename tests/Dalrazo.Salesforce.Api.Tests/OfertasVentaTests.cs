@@ -23,7 +23,7 @@ public class OfertasVentaTests(Entorno p_entorno)
 		string v_grupo = Http.Nuevo();
 		await Cliente.Crea($"/clientes/{v_grupo}?emp_cod=E1", new { sf_ggclipr = "001C", rsocial_cod = "RO" + v_grupo, ggclipr_nom = "Cliente" });
 		await Cliente.Crea($"/clientes/{v_grupo}/1/direcciones?emp_cod=E1", new { tipo = "FAC", dir = "Factura 1" });
-		JsonElement v_creada = await Cliente.Json(HttpMethod.Post, $"/ofertas-venta/{v_grupo}/E1", new
+		var (v_ubicacion, v_creada) = await Cliente.Creado($"/ofertas-venta/{v_grupo}/E1", new
 		{
 			sf_quote = "Q1", ggofetip_cod = "OV", ggclipr_cod = 1, rsocdir_fac = "1", f_ofe = "2024-05-02",
 			ggofeobs = new Dictionary<string, string> { ["NOTA"] = "Urgente" },
@@ -33,14 +33,15 @@ public class OfertasVentaTests(Entorno p_entorno)
 				new { descrip = "Dos", lineas = new[] { Linea("C", 3, 1, 3) } },
 			},
 		});
-		return (v_grupo, $"/ofertas-venta/{v_grupo}/E1/OV/{v_creada.GetProperty("n_ofe").GetInt32()}", v_creada);
+		return (v_grupo, new Uri(v_ubicacion).AbsolutePath, v_creada);
 	}
 
 	[Fact]
 	public async Task Post_creates_the_offer_with_numbered_chapters_and_lines_and_its_total()
 	{
-		var (_, _, v_creada) = await Crea();
+		var (v_grupo, v_oferta, v_creada) = await Crea();
 
+		Assert.Equal($"/ofertas-venta/{v_grupo}/E1/OV/1", v_oferta);
 		Assert.Equal(1, v_creada.GetProperty("n_ofe").GetInt32());
 		Assert.Equal(1, v_creada.GetProperty("n_revision").GetInt32());
 		Assert.Equal(28m, v_creada.GetProperty("i_ofeext").GetDecimal());
@@ -87,8 +88,9 @@ public class OfertasVentaTests(Entorno p_entorno)
 		var (_, v_oferta, _) = await Crea();
 		string v_lineas = $"{v_oferta}/revisiones/1/capitulos/2/lineas";
 
-		JsonElement v_creada = await Cliente.Json(HttpMethod.Post, v_lineas, new { sf_ggofelin = "L-D", gaart_cod = "D", c_uni1 = 4, pr_precio = 25, pj_dtomed = 10 });
+		var (v_ubicacion, v_creada) = await Cliente.Creado(v_lineas, new { sf_ggofelin = "L-D", gaart_cod = "D", c_uni1 = 4, pr_precio = 25, pj_dtomed = 10 });
 
+		Assert.Equal($"{v_lineas}/2", new Uri(v_ubicacion).AbsolutePath);
 		Assert.Equal(2, v_creada.GetProperty("n_lin").GetInt32());
 		Assert.Equal(90m, v_creada.GetProperty("i_netoext").GetDecimal());
 		Assert.Equal(118m, (await Cliente.Json(HttpMethod.Get, $"{v_oferta}/revisiones/1")).GetProperty("i_ofeext").GetDecimal());

@@ -65,7 +65,8 @@ public class ProveedoresTests(Entorno p_entorno)
 	{
 		var (v_grupo, _) = await Crea();
 		string v_contactos = $"/proveedores/{v_grupo}/1/contactos";
-		await Cliente.Json(HttpMethod.Post, $"{v_contactos}?emp_cod=E1", new { sf_cod = "003P", contactip_cod = "COM", nombre = "Eva", telefonos = "944" }, HttpStatusCode.NoContent);
+		string v_ubicacion = await Cliente.Crea($"{v_contactos}?emp_cod=E1", new { sf_cod = "003P", contactip_cod = "COM", nombre = "Eva", telefonos = "944" });
+		Assert.Equal($"{v_contactos}/COM/Eva", new Uri(v_ubicacion).AbsolutePath);
 		Assert.Equal(1, (await Cliente.Json(HttpMethod.Get, v_contactos)).GetArrayLength());
 
 		await Cliente.Json(HttpMethod.Patch, $"{v_contactos}/COM/Eva?emp_cod=E1", Http.Parche("telefonos", "600"), HttpStatusCode.NoContent);
