@@ -10,13 +10,7 @@ namespace Dalrazo.Salesforce.Api.Tests;
 public static class Http
 {
 	public static async Task<JsonElement> Json(this HttpClient p_cliente, HttpMethod p_metodo, string p_ruta, object? p_cuerpo = null, HttpStatusCode p_estado = HttpStatusCode.OK)
-	{
-		using HttpRequestMessage v_peticion = new(p_metodo, p_ruta) { Content = p_cuerpo is null ? null : JsonContent.Create(p_cuerpo) };
-		using HttpResponseMessage v_respuesta = await p_cliente.SendAsync(v_peticion);
-		string v_texto = await v_respuesta.Content.ReadAsStringAsync();
-		Assert.True(p_estado == v_respuesta.StatusCode, $"{p_metodo} {p_ruta}: {(int)v_respuesta.StatusCode} {v_texto}");
-		return v_texto == "" ? default : JsonDocument.Parse(v_texto).RootElement.Clone();
-	}
+		=> (await p_cliente.Envia(p_metodo, p_ruta, p_cuerpo, p_estado)).cuerpo;
 
 	/// <summary>
 	/// POSTs and returns the Location that the 201 names.
@@ -28,10 +22,17 @@ public static class Http
 	/// </summary>
 	public static async Task<(string ubicacion, JsonElement cuerpo)> Creado(this HttpClient p_cliente, string p_ruta, object p_cuerpo)
 	{
-		using HttpResponseMessage v_respuesta = await p_cliente.PostAsJsonAsync(p_ruta, p_cuerpo);
+		var (v_ubicacion, v_cuerpo) = await p_cliente.Envia(HttpMethod.Post, p_ruta, p_cuerpo, HttpStatusCode.Created);
+		return (v_ubicacion!.ToString(), v_cuerpo);
+	}
+
+	private static async Task<(Uri? ubicacion, JsonElement cuerpo)> Envia(this HttpClient p_cliente, HttpMethod p_metodo, string p_ruta, object? p_cuerpo, HttpStatusCode p_estado)
+	{
+		using HttpRequestMessage v_peticion = new(p_metodo, p_ruta) { Content = p_cuerpo is null ? null : JsonContent.Create(p_cuerpo) };
+		using HttpResponseMessage v_respuesta = await p_cliente.SendAsync(v_peticion);
 		string v_texto = await v_respuesta.Content.ReadAsStringAsync();
-		Assert.True(HttpStatusCode.Created == v_respuesta.StatusCode, $"POST {p_ruta}: {(int)v_respuesta.StatusCode} {v_texto}");
-		return (v_respuesta.Headers.Location!.ToString(), v_texto == "" ? default : JsonDocument.Parse(v_texto).RootElement.Clone());
+		Assert.True(p_estado == v_respuesta.StatusCode, $"{p_metodo} {p_ruta}: {(int)v_respuesta.StatusCode} {v_texto}");
+		return (v_respuesta.Headers.Location, v_texto == "" ? default : JsonDocument.Parse(v_texto).RootElement.Clone());
 	}
 
 	public static object[] Parche(string p_campo, object? p_valor) => [new { op = "replace", path = "/" + p_campo, value = p_valor }];
