@@ -15,7 +15,7 @@ public class IntegracionesController: Microsoft.AspNetCore.Mvc.ControllerBase
   [Microsoft.AspNetCore.Mvc.Produces("application/json")]
   [Microsoft.AspNetCore.Mvc.ProducesResponseType
     (
-      statusCode:200
+      statusCode: Microsoft.AspNetCore.Http.StatusCodes.Status200OK
       ,type : typeof(IntegracionesCreaAceptadoIntegracion[])
     )]
   [Microsoft.AspNetCore.Authorization.Authorize]

@@ -21,7 +21,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}", Name = "ofertasVentaDameLista")]
     [HttpGet]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(OfertasVentaDameListaOkOfertasVentaDameListaRespuestaOkOferta[]))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(OfertasVentaDameListaOkOfertasVentaDameListaRespuestaOkOferta[]))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaDameLista([FromServices] IOfertasVentaDameLista p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromQuery(Name = "filtros")] string p_filtros, [FromQuery(Name = "orden")] string p_orden, [FromQuery(Name = "pagina")] int? p_pagina = 1, [FromQuery(Name = "elementos")][ElementosLimitados] int? p_elementos = null) {
       // [ApiController] already answers 400 on its own when binding fails. This check keeps that
@@ -52,7 +52,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [HttpPost]
     [Consumes("application/json")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(201, Type = typeof(OfertasVentaCreaCreadoOferta))]
+    [ProducesResponseType(StatusCodes.Status201Created, Type = typeof(OfertasVentaCreaCreadoOferta))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaCrea([FromServices] IOfertasVentaCrea p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromBody][Required] OfertasVentaCreaOferta p_peticion) {
       // n_ofe, n_revision, capitulo and n_lin on the routes below are int parameters. A
@@ -77,7 +77,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}", Name = "ofertasVentaDameFicha")]
     [HttpGet]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(OfertasVentaDameFichaOkOfertasVentaDameFichaRespuestaOkOferta))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(OfertasVentaDameFichaOkOfertasVentaDameFichaRespuestaOkOferta))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaDameFicha([FromServices] IOfertasVentaDameFicha p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe) {
       if (!ModelState.IsValid) {
@@ -98,7 +98,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}/revisiones", Name = "ofertasVentaDameRevisiones")]
     [HttpGet]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(OfertasVentaDameRevisionesOkOfertasVentaDameRevisionesRespuestaOkRevision[]))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(OfertasVentaDameRevisionesOkOfertasVentaDameRevisionesRespuestaOkRevision[]))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaDameRevisiones([FromServices] IOfertasVentaDameRevisiones p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromQuery(Name = "filtros")] string p_filtros, [FromQuery(Name = "orden")] string p_orden, [FromQuery(Name = "pagina")] int? p_pagina = 1, [FromQuery(Name = "elementos")][ElementosLimitados] int? p_elementos = null) {
       if (!ModelState.IsValid) {
@@ -118,7 +118,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}/revisiones/{n_revision}", Name = "ofertasVentaDameRevision")]
     [HttpGet]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(OfertasVentaDameRevisionOkOfertasVentaDameRevisionRespuestaOkRevision))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(OfertasVentaDameRevisionOkOfertasVentaDameRevisionRespuestaOkRevision))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaDameRevision([FromServices] IOfertasVentaDameRevision p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision) {
       if (!ModelState.IsValid) {
@@ -143,7 +143,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [HttpPatch]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaActualizaRevision([FromServices] IOfertasVentaActualizaRevision p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromBody][Required] JsonPatchOperacion[] p_peticion) {
       if (!ModelState.IsValid) {
@@ -163,7 +163,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}/revisiones/{n_revision}", Name = "ofertasVentaEliminaRevision")]
     [HttpDelete]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaEliminaRevision([FromServices] IOfertasVentaEliminaRevision p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision) {
       if (!ModelState.IsValid) {
@@ -183,7 +183,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}/revisiones/{n_revision}/capitulos/{capitulo}/lineas", Name = "ofertasVentaDameLineas")]
     [HttpGet]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(OfertasVentaDameLineasOkOfertasVentaDameLineasRespuestaOkLinea[]))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(OfertasVentaDameLineasOkOfertasVentaDameLineasRespuestaOkLinea[]))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaDameLineas([FromServices] IOfertasVentaDameLineas p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromRoute(Name = "capitulo")][Required] int p_capitulo, [FromQuery(Name = "filtros")] string p_filtros, [FromQuery(Name = "orden")] string p_orden, [FromQuery(Name = "pagina")] int? p_pagina = 1, [FromQuery(Name = "elementos")][ElementosLimitados] int? p_elementos = null) {
       if (!ModelState.IsValid) {
@@ -204,7 +204,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [HttpPost]
     [Consumes("application/json")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(201, Type = typeof(OfertasVentaCreaLineaCreadoLinea))]
+    [ProducesResponseType(StatusCodes.Status201Created, Type = typeof(OfertasVentaCreaLineaCreadoLinea))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaCreaLinea([FromServices] IOfertasVentaCreaLinea p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromRoute(Name = "capitulo")][Required] int p_capitulo, [FromBody][Required] OfertasVentaCreaLineaLinea p_peticion) {
       if (!ModelState.IsValid) {
@@ -224,7 +224,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}/revisiones/{n_revision}/capitulos/{capitulo}/lineas/{n_lin}", Name = "ofertasVentaDameLinea")]
     [HttpGet]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(OfertasVentaDameLineaOkOfertasVentaDameLineaRespuestaOkLinea))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(OfertasVentaDameLineaOkOfertasVentaDameLineaRespuestaOkLinea))]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaDameLinea([FromServices] IOfertasVentaDameLinea p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromRoute(Name = "capitulo")][Required] int p_capitulo, [FromRoute(Name = "n_lin")][Required] int p_n_lin) {
       if (!ModelState.IsValid) {
@@ -245,7 +245,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [HttpPatch]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaActualizaLinea([FromServices] IOfertasVentaActualizaLinea p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromRoute(Name = "capitulo")][Required] int p_capitulo, [FromRoute(Name = "n_lin")][Required] int p_n_lin, [FromBody][Required] JsonPatchOperacion[] p_peticion) {
       if (!ModelState.IsValid) {
@@ -265,7 +265,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [Route("/ofertas-venta/{empgrupo_cod}/{emp_cod}/{ggofetip_cod}/{n_ofe}/revisiones/{n_revision}/capitulos/{capitulo}/lineas/{n_lin}", Name = "ofertasVentaEliminaLinea")]
     [HttpDelete]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaEliminaLinea([FromServices] IOfertasVentaEliminaLinea p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromRoute(Name = "capitulo")][Required] int p_capitulo, [FromRoute(Name = "n_lin")][Required] int p_n_lin) {
       if (!ModelState.IsValid) {
@@ -288,7 +288,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     [HttpPatch]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionOfertasVentaActualizaDireccion([FromServices] IOfertasVentaActualizaDireccion p_casoDeUso, [FromRoute(Name = "empgrupo_cod")][Required] string p_empgrupo_cod, [FromRoute(Name = "emp_cod")][Required] string p_emp_cod, [FromRoute(Name = "ggofetip_cod")][Required] string p_ggofetip_cod, [FromRoute(Name = "n_ofe")][Required] int p_n_ofe, [FromRoute(Name = "n_revision")][Required] int p_n_revision, [FromRoute(Name = "tipo")][Required] OfertasVentaActualizaDirecciontipoParametro p_tipo, [FromBody][Required] JsonPatchOperacion[] p_peticion) {
       if (!ModelState.IsValid) {

@@ -37,7 +37,7 @@ public class ProveedoresController : ControllerBase
     [HttpGet]
     [Route("/proveedores/{empgrupo_cod}", Name = "proveedoresDameLista")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor[]))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(ProveedoresDameListaOkProveedoresDameListaRespuestaOkProveedor[]))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresDameLista(
         [FromServices] IProveedoresDameLista p_casoDeUso,
@@ -117,7 +117,7 @@ public class ProveedoresController : ControllerBase
     [Route("/proveedores/{empgrupo_cod}", Name = "proveedoresCrea")]
     [Consumes("application/json")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(201, Type = typeof(ProveedoresCreaRespuestaCreadoProveedor))]
+    [ProducesResponseType(StatusCodes.Status201Created, Type = typeof(ProveedoresCreaRespuestaCreadoProveedor))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresCrea(
         [FromServices] IProveedoresCrea p_casoDeUso,
@@ -180,7 +180,7 @@ public class ProveedoresController : ControllerBase
     [HttpGet]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}", Name = "proveedoresDameFicha")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(ProveedoresDameFichaOkProveedoresDameFichaRespuestaOkProveedor))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresDameFicha(
         [FromServices] IProveedoresDameFicha p_casoDeUso,
@@ -232,7 +232,7 @@ public class ProveedoresController : ControllerBase
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}", Name = "proveedoresActualiza")]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresActualiza(
         [FromServices] IProveedoresActualiza p_casoDeUso,
@@ -289,7 +289,7 @@ public class ProveedoresController : ControllerBase
     [HttpGet]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/contactos", Name = "proveedoresDameContactos")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(ProveedoresDameContactosRespuestaOkContacto[]))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(ProveedoresDameContactosRespuestaOkContacto[]))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresDameContactos(
         [FromServices] IProveedoresDameContactos p_casoDeUso,
@@ -360,7 +360,7 @@ public class ProveedoresController : ControllerBase
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/contactos", Name = "proveedoresCreaContacto")]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(201)]
+    [ProducesResponseType(StatusCodes.Status201Created)]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresCreaContacto(
         [FromServices] IProveedoresCreaContacto p_casoDeUso,
@@ -424,7 +424,7 @@ public class ProveedoresController : ControllerBase
     [HttpGet]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/contactos/{contactip_cod}/{nombre}", Name = "proveedoresDameContacto")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(ProveedoresDameContactoRespuestaOkContacto))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(ProveedoresDameContactoRespuestaOkContacto))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresDameContacto(
         [FromServices] IProveedoresDameContacto p_casoDeUso,
@@ -484,7 +484,7 @@ public class ProveedoresController : ControllerBase
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/contactos/{contactip_cod}/{nombre}", Name = "proveedoresActualizaContacto")]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresActualizaContacto(
         [FromServices] IProveedoresActualizaContacto p_casoDeUso,
@@ -552,7 +552,7 @@ public class ProveedoresController : ControllerBase
     [HttpDelete]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/contactos/{contactip_cod}/{nombre}", Name = "proveedoresEliminaContacto")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresEliminaContacto(
         [FromServices] IProveedoresEliminaContacto p_casoDeUso,
@@ -614,7 +614,7 @@ public class ProveedoresController : ControllerBase
     [HttpGet]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/direcciones", Name = "proveedoresDameDirecciones")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(ProveedoresDameDireccionesOkProveedoresDameDireccionesRespuestaOkDireccion[]))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(ProveedoresDameDireccionesOkProveedoresDameDireccionesRespuestaOkDireccion[]))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresDameDirecciones(
         [FromServices] IProveedoresDameDirecciones p_casoDeUso,
@@ -683,7 +683,7 @@ public class ProveedoresController : ControllerBase
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/direcciones", Name = "proveedoresCreaDireccion")]
     [Consumes("application/json")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(201, Type = typeof(ProveedoresCreaDireccionRespuestaCreadoDireccion))]
+    [ProducesResponseType(StatusCodes.Status201Created, Type = typeof(ProveedoresCreaDireccionRespuestaCreadoDireccion))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresCreaDireccion(
         [FromServices] IProveedoresCreaDireccion p_casoDeUso,
@@ -750,7 +750,7 @@ public class ProveedoresController : ControllerBase
     [HttpGet]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/direcciones/{tipo}", Name = "proveedoresDameDireccion")]
     [Produces("application/json", "application/problem+json")]
-    [ProducesResponseType(200, Type = typeof(ProveedoresDameDireccionRespuestaOkDireccion))]
+    [ProducesResponseType(StatusCodes.Status200OK, Type = typeof(ProveedoresDameDireccionRespuestaOkDireccion))]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresDameDireccion(
         [FromServices] IProveedoresDameDireccion p_casoDeUso,
@@ -803,7 +803,7 @@ public class ProveedoresController : ControllerBase
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/direcciones/{tipo}", Name = "proveedoresActualizaDireccion")]
     [Consumes("application/json")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresActualizaDireccion(
         [FromServices] IProveedoresActualizaDireccion p_casoDeUso,
@@ -866,7 +866,7 @@ public class ProveedoresController : ControllerBase
     [HttpDelete]
     [Route("/proveedores/{empgrupo_cod}/{ggclipr_cod}/direcciones/{tipo}", Name = "proveedoresEliminaDireccion")]
     [Produces("application/problem+json")]
-    [ProducesResponseType(204)]
+    [ProducesResponseType(StatusCodes.Status204NoContent)]
     [ValidacionDeModelo]
     public IActionResult AccionProveedoresEliminaDireccion(
         [FromServices] IProveedoresEliminaDireccion p_casoDeUso,

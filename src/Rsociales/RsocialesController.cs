@@ -23,7 +23,7 @@ public class RsocialesController : ControllerBase
 	[Route("/rsociales/{rsocial_cod}/direcciones", Name = "rsocialesDameDirecciones")]
 	[HttpGet]
 	[Produces("application/json", "application/problem+json")]
-	[ProducesResponseType(200, Type = typeof(RsocialesDameDireccionesRespuestaOkDireccion[]))]
+	[ProducesResponseType(StatusCodes.Status200OK, Type = typeof(RsocialesDameDireccionesRespuestaOkDireccion[]))]
 	[ValidacionDeModelo]
 	public IActionResult AccionRsocialesDameDirecciones(
 		[FromServices] IRsocialesDameDirecciones p_casoDeUso,
@@ -74,7 +74,7 @@ public class RsocialesController : ControllerBase
 	[HttpPost]
 	[Consumes("application/json")]
 	[Produces("application/json", "application/problem+json")]
-	[ProducesResponseType(201, Type = typeof(RsocialesCreaDireccionesRespuestaCreadoDireccion))]
+	[ProducesResponseType(StatusCodes.Status201Created, Type = typeof(RsocialesCreaDireccionesRespuestaCreadoDireccion))]
 	[ValidacionDeModelo]
 	public IActionResult AccionRsocialesCreaDireccion(
 		[FromServices] IRsocialesCreaDireccion p_casoDeUso,
@@ -114,7 +114,7 @@ public class RsocialesController : ControllerBase
 	[Route("/rsociales/{rsocial_cod}/direcciones/{rsocdir_cod}", Name = "rsocialesDameDireccion")]
 	[HttpGet]
 	[Produces("application/json", "application/problem+json")]
-	[ProducesResponseType(200, Type = typeof(RsocialesDameDireccionRespuestaOkDireccion))]
+	[ProducesResponseType(StatusCodes.Status200OK, Type = typeof(RsocialesDameDireccionRespuestaOkDireccion))]
 	[ValidacionDeModelo]
 	public IActionResult AccionRsocialesDameDireccion(
 		[FromServices] IRsocialesDameDireccion p_casoDeUso,
@@ -142,7 +142,7 @@ public class RsocialesController : ControllerBase
 	[HttpPatch]
 	[Consumes("application/json")]
 	[Produces("application/problem+json")]
-	[ProducesResponseType(204)]
+	[ProducesResponseType(StatusCodes.Status204NoContent)]
 	[ValidacionDeModelo]
 	public IActionResult AccionRsocialesActualizaDireccion(
 		[FromServices] IRsocialesActualizaDireccion p_casoDeUso,
