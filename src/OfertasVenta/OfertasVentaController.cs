@@ -68,9 +68,9 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
       // Creation goes through the OfertasVentaCreaExtensiones helper rather than a direct call on
       // the interface. It takes the request body model as is, and the created offer is mapped to
       // its response model before it is returned.
-      OfertasVentaCreaCreadoOferta p_resultado = OfertasVentaCreaExtensiones.Ejecuta(p_casoDeUso, p_empgrupo_cod, p_emp_cod, p_peticion).ModeloDeRespuesta();
+      OfertasVentaCreaCreadoOferta v_resultado = OfertasVentaCreaExtensiones.Ejecuta(p_casoDeUso, p_empgrupo_cod, p_emp_cod, p_peticion).ModeloDeRespuesta();
       // The Location header names the new offer, whose number is known only from the result.
-      return CreatedAtRoute("ofertasVentaDameFicha", new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_resultado.Ggofetip_cod, n_ofe = p_resultado.N_ofe }, p_resultado);
+      return CreatedAtRoute("ofertasVentaDameFicha", new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = v_resultado.Ggofetip_cod, n_ofe = v_resultado.N_ofe }, v_resultado);
     }
 
     [Authorize]
@@ -90,8 +90,8 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
       // An offer is identified by company group, company, offer type code and offer number, in
       // that order. The same four values start the key of every revision, line and address route
       // below, and must be passed in the same order.
-      IOfertasVentaDameFicha.OfertasVentaDameFichaRespuestaOkOferta p_resultado = p_casoDeUso.Ejecuta(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe);
-      return Ok(p_resultado.ModeloDeRespuesta());
+      IOfertasVentaDameFicha.OfertasVentaDameFichaRespuestaOkOferta v_resultado = p_casoDeUso.Ejecuta(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe);
+      return Ok(v_resultado.ModeloDeRespuesta());
     }
 
     [Authorize]
@@ -130,8 +130,8 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     private IActionResult OfertasVentaDameRevision(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision, IOfertasVentaDameRevision p_casoDeUso) {
       // A revision is found by the offer key plus n_revision. The result is mapped to its response
       // model before it is returned.
-      IOfertasVentaDameRevision.OfertasVentaDameRevisionRespuestaOkRevision p_resultado = p_casoDeUso.Ejecuta(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision);
-      return Ok(p_resultado.ModeloDeRespuesta());
+      IOfertasVentaDameRevision.OfertasVentaDameRevisionRespuestaOkRevision v_resultado = p_casoDeUso.Ejecuta(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision);
+      return Ok(v_resultado.ModeloDeRespuesta());
     }
 
     /// <summary>
@@ -216,8 +216,8 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     private IActionResult OfertasVentaCreaLinea(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision, int p_capitulo, OfertasVentaCreaLineaLinea p_peticion, IOfertasVentaCreaLinea p_casoDeUso) {
       // Like offer creation, line creation goes through an extension helper, with the full line
       // key minus n_lin. The new line's number is known only from the response model.
-      OfertasVentaCreaLineaCreadoLinea p_resultado = OfertasVentaCreaLineaExtensiones.Ejecuta(p_casoDeUso, p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_peticion).ModeloDeRespuesta();
-      return CreatedAtRoute("ofertasVentaDameLinea", new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision, capitulo = p_capitulo, n_lin = p_resultado.N_lin }, p_resultado);
+      OfertasVentaCreaLineaCreadoLinea v_resultado = OfertasVentaCreaLineaExtensiones.Ejecuta(p_casoDeUso, p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_peticion).ModeloDeRespuesta();
+      return CreatedAtRoute("ofertasVentaDameLinea", new { empgrupo_cod = p_empgrupo_cod, emp_cod = p_emp_cod, ggofetip_cod = p_ggofetip_cod, n_ofe = p_n_ofe, n_revision = p_n_revision, capitulo = p_capitulo, n_lin = v_resultado.N_lin }, v_resultado);
     }
 
     [Authorize]
@@ -236,8 +236,8 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta {
     private IActionResult OfertasVentaDameLinea(string p_empgrupo_cod, string p_emp_cod, string p_ggofetip_cod, int p_n_ofe, int p_n_revision, int p_capitulo, int p_n_lin, IOfertasVentaDameLinea p_casoDeUso) {
       // A single line needs the whole seven-part key. Leaving out any part would make the route
       // match another endpoint or none at all.
-      IOfertasVentaDameLinea.OfertasVentaDameLineaRespuestaOkLinea p_resultado = p_casoDeUso.Ejecuta(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_n_lin);
-      return Ok(p_resultado.ModeloDeRespuesta());
+      IOfertasVentaDameLinea.OfertasVentaDameLineaRespuestaOkLinea v_resultado = p_casoDeUso.Ejecuta(p_empgrupo_cod, p_emp_cod, p_ggofetip_cod, p_n_ofe, p_n_revision, p_capitulo, p_n_lin);
+      return Ok(v_resultado.ModeloDeRespuesta());
     }
 
     [Authorize]
