@@ -36,7 +36,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.Clientes
             [FromQuery(Name = "filtros")] string p_filtros,
             [FromQuery(Name = "orden")] string p_orden,
             [FromQuery(Name = "pagina")] int? p_pagina = 1,
-            [FromQuery(Name = "elementos"), ElementosLimitados] int? p_elementos = default(int?))
+            [FromQuery(Name = "elementos"), ElementosLimitados] int? p_elementos = null)
         {
             // When binding or validation attributes fail, this returns 400 with the collected
             // model state errors and the use case is never invoked.
@@ -188,7 +188,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.Clientes
             [FromQuery(Name = "filtros")] string p_filtros,
             [FromQuery(Name = "orden")] string p_orden,
             [FromQuery(Name = "pagina")] int? p_pagina = 1,
-            [FromQuery(Name = "elementos"), ElementosLimitados] int? p_elementos = default(int?))
+            [FromQuery(Name = "elementos"), ElementosLimitados] int? p_elementos = null)
         {
             if (!ModelState.IsValid)
             {
@@ -365,7 +365,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.Clientes
             [FromQuery(Name = "filtros")] string p_filtros,
             [FromQuery(Name = "orden")] string p_orden,
             [FromQuery(Name = "pagina")] int? p_pagina = 1,
-            [FromQuery(Name = "elementos"), ElementosLimitados] int? p_elementos = default(int?))
+            [FromQuery(Name = "elementos"), ElementosLimitados] int? p_elementos = null)
         {
             if (!ModelState.IsValid)
             {
