@@ -180,7 +180,7 @@ namespace Dalrazo.Salesforce.Api.Controladores.OfertasVenta
         }
 
         /// <summary>
-        /// Covers the single-line create result defined in OfertasVentaCreaLineaRespuesta.
+        /// Covers the single-line create result OfertasVentaCreaLineaCreadoLinea.
         /// </summary>
         public static OfertasVentaCreaLineaCreadoLinea? ModeloDeRespuesta(this IOfertasVentaCreaLinea.Linea p_valor)
         {
